@@ -22,17 +22,15 @@ public class anamuzik : MonoBehaviour {
 
 
 		if(!audio.isPlaying){
-		// An exact 1, 2, 3 or 4 matches no branch, so the previous clip stays assigned and plays
-		// again.
 		if(rb < 1)
 		audio.clip = m1;
-		if(rb > 1 && rb < 2)
+		if(rb >= 1 && rb < 2)
 		audio.clip = m2;
-		if(rb > 2 && rb < 3)
+		if(rb >= 2 && rb < 3)
 		audio.clip = m3;
-		if(rb > 3 && rb < 4)
+		if(rb >= 3 && rb < 4)
 		audio.clip = m4;
-		if(rb > 4)
+		if(rb >= 4)
 		audio.clip = m5;
 		
 		audio.Play();

@@ -222,11 +222,12 @@ public class cameracontrol : MonoBehaviour {
 	   pos.z = -2158.756f;
 	   gameObject.transform.localPosition = pos;
 	   
-	   // Only the x, y and z parts of the quaternion are zeroed; w keeps whatever value was read.
+	   // The rotation goes back to the identity.
 	   Quaternion rot = gameObject.transform.localRotation;
 	   rot.x = 0;
 	   rot.y = 0;
 	   rot.z = 0;
+	   rot.w = 1;
 	   gameObject.transform.localRotation = rot;
 	}
 	

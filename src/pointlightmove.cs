@@ -22,9 +22,9 @@ public class pointlightmove : MonoBehaviour {
 	gameObject.transform.localPosition = pos;
 	
 	posx = posx + dposx;
-	// Direction flips only on an exact hit of ±1000, so the start value and step must line up. For
-	// example, starting at 0 with a step of 10 flips after 100 frames.
-	if (posx == 1000 || posx == -1000) dposx = -dposx;
+	// Direction flips once posx reaches or passes ±1000. For example, starting at 0 with a step of
+	// 10 flips after 100 frames.
+	if (posx >= 1000 || posx <= -1000) dposx = -dposx;
 	
 	
 	// PingPong makes lerp rise from 0 to 1 over duration seconds and fall back over the next
