@@ -75,8 +75,8 @@ namespace UnityEngine {
 		}
 
 		static Quaternion Turn (float x, float y, float z, float degrees) {
-			float s = MathF.Sin(degrees * MathF.PI / 360);
-			return new Quaternion(x * s, y * s, z * s, MathF.Cos(degrees * MathF.PI / 360));
+			float half = degrees * MathF.PI / 360, s = MathF.Sin(half);
+			return new Quaternion(x * s, y * s, z * s, MathF.Cos(half));
 		}
 
 		public static Quaternion operator * (Quaternion a, Quaternion b) {
