@@ -72,7 +72,8 @@ public class cameracontrol : MonoBehaviour {
 	/// <summary>
 	/// All buttons are square, Screen.width / 14 on a side, anchored to the bottom-right corner.
 	/// Columns sit 10 and 180 pixels in from the right edge, and rows sit 10, 180, 350, 520, 690
-	/// and 860 pixels up from the bottom. For example, at 1400x900 each button is 100 pixels and
+	/// and 860 pixels up from the bottom; the reset button on the top row stays at least 10 pixels
+	/// below the top edge on shorter screens. For example, at 1400x900 each button is 100 pixels and
 	/// the bottom-right one starts at (1290, 790).
 	/// </summary>
 	public void OnGUI(){
@@ -209,7 +210,7 @@ public class cameracontrol : MonoBehaviour {
 	int buttonWidth11 = Screen.width / 14;
 	int buttonHeight11 = Screen.width / 14;
 	int buttonX11 = Screen.width - (Screen.width / 14 + 10);
-	int buttonY11 = Screen.height - (Screen.width / 14 + 860);
+	int buttonY11 = Mathf.Max(10, Screen.height - (Screen.width / 14 + 860));
 	var rect12 = new Rect(buttonX11, buttonY11, buttonWidth11, buttonHeight11);
 
 	// A plain Button fires once per click, so the reset is applied a single time instead of every

@@ -93,6 +93,10 @@ public class Tests {
 		Click(cam, 1340, 90);
 		cameracontrol.noexitbutton = true;
 		Assert.Equal(-2158.656f, t.localPosition.z, 2);
+		Screen.width = 1280;
+		Screen.height = 720;
+		Click(cam, 1224, 55);
+		Assert.Equal(-2158.756f, t.localPosition.z, 2);
 	}
 
 	[Fact]

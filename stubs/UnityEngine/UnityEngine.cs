@@ -115,6 +115,10 @@ namespace UnityEngine {
 			float m = t - MathF.Floor(t / (2 * length)) * 2 * length;
 			return length - MathF.Abs(m - length);
 		}
+
+		public static int Max (int a, int b) {
+			return a > b ? a : b;
+		}
 	}
 
 	public static class Time {
