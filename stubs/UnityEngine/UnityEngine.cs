@@ -117,7 +117,7 @@ namespace UnityEngine {
 		}
 
 		public static int Max (int a, int b) {
-			return a > b ? a : b;
+			return Math.Max(a, b);
 		}
 	}
 
