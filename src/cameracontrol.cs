@@ -78,9 +78,7 @@ public class cameracontrol : MonoBehaviour {
 	/// </summary>
 	public void OnGUI(){
 		
-	const bool cv = true;
-	
-	if(noexitbutton==cv){
+	if(noexitbutton){
 	
 	// Height is also taken from the width so the buttons stay square whatever the aspect ratio.
 	int buttonWidth = Screen.width / 14;
